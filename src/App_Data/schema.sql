@@ -1,0 +1,1 @@
+CREATE TABLE ProjectComments (Id INTEGER PRIMARY KEY, Content TEXT NOT NULL);

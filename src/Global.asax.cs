@@ -1,0 +1,4 @@
+namespace ASP {
+    public class global_asax : global::System.Web.HttpApplication {
+    }
+}

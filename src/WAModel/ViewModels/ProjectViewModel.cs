@@ -1,0 +1,5 @@
+namespace QuasaLia.WAModel.ViewModels {
+    [global::System.Serializable]
+    public class ProjectViewModel {
+    }
+}
